@@ -24,7 +24,7 @@ namespace Bootstrap
                 }
             }
             string baseLocation = Assembly.GetExecutingAssembly().Location;
-            baseLocation = baseLocation.Substring(0, baseLocation.LastIndexOf("\\")) + "\\";
+            baseLocation = System.IO.Path.GetDirectoryName(baseLocation) + System.IO.Path.DirectorySeparatorChar;
             System.Diagnostics.Process.Start(baseLocation + "Setup.exe");
         }
 
